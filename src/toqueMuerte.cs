@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class toqueMuerte : MonoBehaviour
+{
+    public GameObject canvasSnail;
+
+    private void OnCollisionEnter2D(Collision2D collision)
+    {
+        if (collision.gameObject.name == "Player2")
+        {
+            // A snail touching Player1 stops it by removing its physics and animation components.
+            Destroy(GameObject.Find("Player1").GetComponent<Rigidbody2D>());
+            Destroy(GameObject.Find("Player1").GetComponent<Animator>());
+            print("moriste Wachin");
+
+            canvasSnail.SetActive(true);
+        }
+    }
+}
