@@ -1,17 +1,13 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-/// <summary>
-/// GameOver has an empty body.
-/// </summary>
 public class ganasnail : MonoBehaviour
 {
     public GameOverScreen gameOverScreen;
 
     public void GameOver()
     {
-        
-
+        gameOverScreen.Setup(GameObject.Find("Game Manager").GetComponent<GameManager>().puntos);
     }
 
 
