@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: not Unity, a plain replacement written from how src/ calls it,
-// with the host's frame loop in Engine. Scene objects, scripts, coroutines, input and prefs.
+// Stand-in for the Unity engine: not Unity, a plain replacement written from how src/ calls it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,17 +27,12 @@ namespace UnityEngine
             copy.transform.localScale = original.transform.localScale;
             foreach (Component component in original.components.Skip(1))
             {
-                Component clone = copy.AddComponent(component.GetType());
-                for (Type type = component.GetType(); type != typeof(Component); type = type.BaseType)
+                Component clone = (Component)component.MemberwiseClone();
+                clone.gameObject = copy;
+                copy.components.Add(clone);
+                if (clone is MonoBehaviour script)
                 {
-                    if (type == typeof(MonoBehaviour))
-                    {
-                        continue;
-                    }
-                    foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    {
-                        field.SetValue(clone, field.GetValue(component));
-                    }
+                    script.awoken = script.started = false;
                 }
             }
             return copy;
@@ -55,7 +49,7 @@ namespace UnityEngine
         public string tag = "Untagged";
         public bool activeSelf { get; private set; } = true;
         public Transform transform;
-        internal List<Component> components = new List<Component>();
+        internal List<Component> components = new();
 
         public GameObject(string name)
         {
@@ -70,12 +64,9 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-
-        internal Component AddComponent(Type type)
+        public T AddComponent<T>() where T : Component, new()
         {
-            Component component = (Component)Activator.CreateInstance(type);
-            component.gameObject = this;
+            T component = new T { gameObject = this };
             components.Add(component);
             return component;
         }
@@ -83,8 +74,7 @@ namespace UnityEngine
         /// <summary>Finds inactive objects too.</summary>
         public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => o.name == name);
 
-        /// <summary>Calls the method, private ones too, on every script of the object: how the host
-        /// delivers OnTriggerEnter2D, OnTriggerStay2D, OnTriggerExit2D and OnCollisionEnter2D.</summary>
+        /// <summary>How the host delivers contacts: calls the method on every script of the object.</summary>
         public void SendMessage(string methodName, object value)
         {
             foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList())
@@ -132,13 +122,13 @@ namespace UnityEngine
     /// <summary>The host's side: the scene's objects and the frame loop.</summary>
     public static class Engine
     {
-        internal static List<GameObject> objects = new List<GameObject>();
-        internal static List<(MonoBehaviour owner, IEnumerator routine, double due)> coroutines = new List<(MonoBehaviour, IEnumerator, double)>();
-        internal static List<(Object target, double due)> destroys = new List<(Object, double)>();
+        internal static List<GameObject> objects = new();
+        internal static List<(MonoBehaviour owner, IEnumerator routine, double due)> coroutines = new();
+        internal static List<(Object target, double due)> destroys = new();
         internal static double now;
         internal static bool quit;
 
-        /// <summary>Runs frames of a fixed 0.02 s until that much game time has passed or Application.Quit is called.</summary>
+        /// <summary>Runs frames of 0.02 s for that much game time, or until Application.Quit.</summary>
         public static void Run(float seconds)
         {
             for (long frames = (long)Math.Round(seconds / Time.fixedDeltaTime); frames > 0 && !quit; frames--)
@@ -184,7 +174,6 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The scripts of active objects, each checked again when it is reached.</summary>
         static IEnumerable<MonoBehaviour> Scripts()
         {
             foreach (GameObject obj in objects.ToList())
@@ -201,11 +190,6 @@ namespace UnityEngine
 
         static void Remove(Object target)
         {
-            if (target == null)
-            {
-                return;
-            }
-            target.destroyed = true;
             if (target is GameObject obj)
             {
                 objects.Remove(obj);
@@ -214,9 +198,12 @@ namespace UnityEngine
             {
                 component.gameObject.components.Remove(component);
             }
+            if (target != null)
+            {
+                target.destroyed = true;
+            }
         }
 
-        /// <summary>Removes every object of the scene, as a scene load does.</summary>
         internal static void Clear()
         {
             objects.ForEach(o => o.destroyed = true);
@@ -227,33 +214,18 @@ namespace UnityEngine
 
         internal static void Step(MonoBehaviour owner, IEnumerator routine)
         {
-            try
+            if (routine.MoveNext())
             {
-                if (routine.MoveNext())
-                {
-                    coroutines.Add((owner, routine, now + ((routine.Current as WaitForSeconds)?.seconds ?? 0f)));
-                }
-            }
-            catch (Exception e)
-            {
-                Console.WriteLine(e);
+                coroutines.Add((owner, routine, now + ((routine.Current as WaitForSeconds)?.seconds ?? 0f)));
             }
         }
 
-        /// <summary>Calls a script's method by name; an exception is logged and the game goes on, as in Unity.</summary>
         internal static void Call(MonoBehaviour script, string method, params object[] args)
         {
             MethodInfo info = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             if (info != null && info.GetParameters().Length == args.Length)
             {
-                try
-                {
-                    info.Invoke(script, args);
-                }
-                catch (TargetInvocationException e)
-                {
-                    Console.WriteLine(e.InnerException);
-                }
+                info.Invoke(script, args);
             }
         }
     }
@@ -271,8 +243,8 @@ namespace UnityEngine
 
     public static class Input
     {
-        static Dictionary<string, float> axes = new Dictionary<string, float>();
-        static HashSet<KeyCode> pressed = new HashSet<KeyCode>(), down = new HashSet<KeyCode>();
+        static Dictionary<string, float> axes = new();
+        static HashSet<KeyCode> pressed = new(), down = new();
 
         public static float GetAxis(string axisName) => axes.GetValueOrDefault(axisName);
 
@@ -288,7 +260,7 @@ namespace UnityEngine
         internal static void NextFrame()
         {
             down = pressed;
-            pressed = new HashSet<KeyCode>();
+            pressed = new();
         }
     }
 
@@ -302,10 +274,9 @@ namespace UnityEngine
         public static void Quit() => Engine.quit = true;
     }
 
-    /// <summary>Kept in memory.</summary>
     public static class PlayerPrefs
     {
-        static Dictionary<string, float> values = new Dictionary<string, float>();
+        static Dictionary<string, float> values = new();
 
         public static bool HasKey(string key) => values.ContainsKey(key);
 

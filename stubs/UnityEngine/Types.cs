@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: not Unity, a plain replacement written from how src/ calls it.
-// Vectors, transforms, physics bodies, sound, sprites, UI and scenes. Nothing is drawn or heard.
 using System;
 using System.Collections.Generic;
 
@@ -58,16 +57,11 @@ namespace UnityEngine
 
         internal static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 
-        /// <summary>Turns the direction by the angle between them times t; the length goes linearly.</summary>
+        /// <summary>The direction of a turned toward b by t of the angle between them.</summary>
         public static Vector3 Slerp(Vector3 a, Vector3 b, float t)
         {
-            if (a.magnitude == 0 || b.magnitude == 0)
-            {
-                return a + (b - a) * t;
-            }
             float cos = Math.Clamp(Dot(a.normalized, b.normalized), -1f, 1f), angle = (float)Math.Acos(cos) * t;
-            Vector3 side = (b.normalized - a.normalized * cos).normalized;
-            return (a.normalized * (float)Math.Cos(angle) + side * (float)Math.Sin(angle)) * (a.magnitude + (b.magnitude - a.magnitude) * t);
+            return a.normalized * (float)Math.Cos(angle) + (b.normalized - a.normalized * cos).normalized * (float)Math.Sin(angle);
         }
 
         public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
@@ -93,7 +87,6 @@ namespace UnityEngine
             return v + turn * (2 * q.w) + Vector3.Cross(axis, turn) * 2;
         }
 
-        /// <summary>The shortest turn that takes direction from onto direction to.</summary>
         internal static Quaternion FromTo(Vector3 from, Vector3 to)
         {
             from = from.normalized;
@@ -111,7 +104,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random generator = new System.Random();
+        static System.Random generator = new();
 
         public static int Range(int minInclusive, int maxExclusive) => generator.Next(minInclusive, maxExclusive);
 
@@ -124,7 +117,7 @@ namespace UnityEngine
         public Vector3 position;
         public Vector3 localScale = new Vector3(1, 1, 1);
         public Quaternion rotation = Quaternion.identity;
-        List<Transform> children = new List<Transform>();
+        List<Transform> children = new();
 
         public Vector3 right
         {
@@ -134,7 +127,6 @@ namespace UnityEngine
 
         public Vector3 forward => rotation * new Vector3(0, 0, 1);
 
-        /// <summary>Turns the forward axis onto the target.</summary>
         public void LookAt(Transform target, Vector3 worldUp) => rotation = Quaternion.FromTo(new Vector3(0, 0, 1), target.position - position);
 
         public Transform GetChild(int index) => children[index];
@@ -146,7 +138,6 @@ namespace UnityEngine
     {
         public Vector2 position => transform.position;
 
-        /// <summary>A destroyed body moves nothing.</summary>
         public void MovePosition(Vector2 position)
         {
             if (!destroyed)
@@ -174,7 +165,7 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        Dictionary<string, float> values = new Dictionary<string, float>();
+        Dictionary<string, float> values = new();
 
         public void SetFloat(string name, float value) => values[name] = value;
 
@@ -185,7 +176,7 @@ namespace UnityEngine
     {
     }
 
-    /// <summary>There is no sound device: a played clip is one console line.</summary>
+    /// <summary>No sound device: a played clip is a console line.</summary>
     public class AudioSource : Behaviour
     {
         public void PlayOneShot(AudioClip clip, float volumeScale) => Console.WriteLine($"{gameObject.name} plays {clip.name} at volume {volumeScale}");
@@ -233,7 +224,7 @@ namespace UnityEngine.SceneManagement
 
     public static class SceneManager
     {
-        /// <summary>The build list of scene names, set by the host as Unity's build settings would.</summary>
+        /// <summary>The build list, set by the host.</summary>
         public static string[] scenes = new string[0];
         static int active;
 
@@ -244,11 +235,6 @@ namespace UnityEngine.SceneManagement
         /// <summary>Makes that scene active and removes every object of the scene left.</summary>
         public static void LoadScene(int sceneBuildIndex)
         {
-            if (sceneBuildIndex < 0 || sceneBuildIndex >= scenes.Length)
-            {
-                Debug.Log($"Scene {sceneBuildIndex} is not in the build list");
-                return;
-            }
             active = sceneBuildIndex;
             Engine.Clear();
         }
