@@ -93,16 +93,12 @@ public class JobTests
     }
 
     [Fact]
-    public void DashGivesSpeedTwoForHalfASecondAndRefillsTheIconButNotWhileSlowedOrCountingDown()
+    public void DashGivesSpeedTwoForHalfASecondAndRefillsTheIcon17SecondsLater()
     {
         GameObject human = Find("Player1");
         playerMovement movement = human.GetComponent<playerMovement>();
         Input.SetAxis("Horiz1", 1);
         Engine.Run(0.1f);
-        Level.Touch(human, Find("Slime"), "OnTriggerStay2D");
-        SpeedAfter(KeyCode.Space, human);
-        Assert.False(movement.animVacia.activeSelf);
-        Engine.Run(0.2f);
         Assert.Equal(200, SpeedAfter(KeyCode.Space, human));
         Assert.True(movement.animVacia.activeSelf && !movement.habLlena.activeSelf);
         Engine.Run(0.4f);
@@ -111,8 +107,22 @@ public class JobTests
         Assert.True(movement.animVacia.activeSelf);
         Engine.Run(0.1f);
         Assert.True(!movement.animVacia.activeSelf && movement.habLlena.activeSelf);
+    }
+
+    [Fact]
+    public void NoDashWhileSlowedOrWhileTheCountdownRuns()
+    {
+        GameObject human = Find("Player1");
+        Input.SetAxis("Horiz1", 1);
+        Engine.Run(0.1f);
+        Level.Touch(human, Find("Slime"), "OnTriggerStay2D");
+        SpeedAfter(KeyCode.Space, human);
+        Assert.False(human.GetComponent<playerMovement>().animVacia.activeSelf);
+        Engine.Run(0.2f);
+        Assert.Equal(200, SpeedAfter(KeyCode.Space, human));
+        Engine.Run(17.5f);
         Assert.Equal(75, SpeedAfter(KeyCode.Space, human));
-        Engine.Run(0.9f);
+        Engine.Run(0.4f);
         Assert.Equal(200, SpeedAfter(KeyCode.Space, human));
     }
 
@@ -133,7 +143,18 @@ public class JobTests
     }
 
     [Fact]
-    public void TouchingACoinAddsItsValueByTypeAndDestroysItButOnlyForPlayersAndFortyPointsOpenTheFinal()
+    public void TouchingACoinAddsItsPointsShowsThemAndDestroysTheCoin()
+    {
+        GameObject coin = Level.Coin(CoinType.goldenCoin);
+        coin.name = "Golden";
+        Collect(Find("Player1"), coin);
+        Assert.Equal("Puntos: 5", Find("Score").GetComponent<TextMeshProUGUI>().text);
+        Assert.Null(Find("Golden"));
+        Assert.Contains("Player1 plays coinGrab at volume 0.6", console.ToString());
+    }
+
+    [Fact]
+    public void CoinValuesByTypeTheFortyPointGateAndOnlyPlayersCollect()
     {
         GameManager manager = Find("Game Manager").GetComponent<GameManager>();
         GameObject kept = Level.Coin(CoinType.Esmeralda);
@@ -144,14 +165,10 @@ public class JobTests
         foreach (CoinType type in new[] { 0, 1, 2, 3, 3, 3, 3, 1 }.Cast<CoinType>())
         {
             int expected = manager.puntos + new[] { 1, 3, 5, 7 }[(int)type];
-            GameObject coin = Level.Coin(type);
-            coin.name = "Taken";
-            Collect(Find("Player1"), coin);
-            Assert.Null(Find("Taken"));
-            Assert.Equal("Puntos: " + expected, Find("Score").GetComponent<TextMeshProUGUI>().text);
+            Collect(Find("Player1"), Level.Coin(type));
+            Assert.Equal(expected, manager.puntos);
             Assert.Equal(manager.puntos >= 40, Find("Final").GetComponent<BoxCollider2D>().enabled);
         }
-        Assert.Contains("Player1 plays coinGrab at volume 0.6", console.ToString());
     }
 
     [Fact]
@@ -266,7 +283,19 @@ public class JobTests
     }
 
     [Fact]
-    public void PortalSendsPlayersAndSlimeToThePartnersExitThenRestsFifteenSecondsWhileThePartnerWorks()
+    public void PortalMovesAPlayerToThePartnersExitWithTheTpSound()
+    {
+        (GameObject a, GameObject b) = Portals();
+        Level.Touch(Find("Player1"), a);
+        Near(new Vector3(6, 4, 0), Find("Player1"));
+        Level.Touch(Find("Player2"), b);
+        Near(new Vector3(0, 4, 0), Find("Player2"));
+        Assert.Contains("Player1 plays tp at volume 0.8", console.ToString());
+        Assert.Contains("Player2 plays tp at volume 0.8", console.ToString());
+    }
+
+    [Fact]
+    public void RestingPortalMovesNothingForFifteenSecondsWhileItsPartnerWorksAndOnlyPlayersAndSlimeGo()
     {
         (GameObject a, GameObject b) = Portals();
         GameObject human = Find("Player1"), stranger = Solid("Stranger");
@@ -279,10 +308,8 @@ public class JobTests
         Level.Touch(human, b);
         Near(new Vector3(0, 4, 0), human);
         Engine.Run(15.1f);
-        Level.Touch(Find("Player2"), a);
-        Near(new Vector3(6, 4, 0), Find("Player2"));
-        Assert.Contains("Player1 plays tp at volume 0.8", console.ToString());
-        Assert.Contains("Player2 plays tp at volume 0.8", console.ToString());
+        Level.Touch(human, a);
+        Near(new Vector3(6, 4, 0), human);
     }
 
     [Fact]
