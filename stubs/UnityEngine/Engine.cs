@@ -142,7 +142,7 @@ namespace UnityEngine
         {
             now += Time.fixedDeltaTime;
             Input.NextFrame();
-            foreach (MonoBehaviour script in Scripts().Where(s => !s.awoken))
+            foreach (MonoBehaviour script in Scripts().Where(s => s.enabled && !s.awoken))
             {
                 script.awoken = true;
                 Call(script, "Awake");
