@@ -56,7 +56,7 @@ public static class Level
         movement.tp = new AudioClip { name = "tp" };
         SetSerialized(movement, "volumeSlider", New("Volume").AddComponent<Slider>());
         human.AddComponent<CouldDown>();
-        New("CanvasSnail", active: false);
+        movement.canvasSnail = New("CanvasSnail", active: false);
 
         GameObject snail = New("Player2", "Player", 2, 0);
         snail.AddComponent<BoxCollider2D>();

@@ -26,7 +26,7 @@ public class Flecha : MonoBehaviour
     private void Apuntar()
     {
         // Only player1 is aimed at; player2 is looked up but not used here.
-        parent.LookAt(player1.transform, Vector2.right);
+        parent.right = player1.transform.position - parent.position;
 
 
     }

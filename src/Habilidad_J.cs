@@ -10,11 +10,11 @@ public class Habilidad_J : MonoBehaviour
 
     void Update()
     {
-        // Pressing J empties the icon once; only the single coroutine from Start refills it,
-        // fourteen seconds after load.
+        // Pressing J empties the icon; it refills fourteen seconds later, as it does after load.
         if (Input.GetKeyDown(KeyCode.J) && !noHab)
         {
             noHab = true;
+            StartCoroutine(changeAnims());
 
             animVacia.SetActive(true);
             habLlena.SetActive(false);

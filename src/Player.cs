@@ -49,16 +49,16 @@ public class Player : MonoBehaviour
     private void PonerBaba()
     {
 
-        // Activates the prefab asset itself and bumps its numeroBaba, so every later copy inherits
-        // a nonzero count and despawns after ten seconds.
+        // Activates the prefab asset itself and bumps its numeroBaba before each copy, so every copy
+        // inherits a nonzero count and despawns after ten seconds.
         if (poniendoBaba)
         {
             baba.gameObject.SetActive(true);
             if (babaTime <= 0)
             {
                 // One slime drop per babaTime, counted down in FixedUpdate.
-                Instantiate(baba, transform.position, transform.rotation);
                 baba.GetComponent<Baba>().numeroBaba += 1;
+                Instantiate(baba, transform.position, transform.rotation);
                 babaTime = babaTimeOriginal;
             }
         }

@@ -10,6 +10,7 @@ public class playerMovement : MonoBehaviour
     public GameObject habLlena;
     public GameObject animVacia;
     public GameObject canvasHuman;
+    public GameObject canvasSnail;
     [SerializeField] private Slider volumeSlider;
 
     [SerializeField] private float moveSpeed = 0.75f;
@@ -105,6 +106,14 @@ public class playerMovement : MonoBehaviour
 
     }
 
+    private IEnumerator powerUp()
+    {
+        moveSpeed = 3f;
+        callate = true;
+        yield return new WaitForSeconds(0.5f);
+        callate = false;
+    }
+
     private void FixedUpdate()
     {
         // Movement is applied in physics steps using the input read in Update.
@@ -162,9 +171,8 @@ public class playerMovement : MonoBehaviour
 
         if (collision.CompareTag("Power"))
         {
-            // The power-up speed of 3 lasts only until the next Movimiento call in Update resets
-            // it.
-            moveSpeed = 3f;
+            // The power-up gives speed 3 for 0.5 s, as long as a dash.
+            StartCoroutine(powerUp());
             lentitud = false;
         }
 
@@ -175,7 +183,7 @@ public class playerMovement : MonoBehaviour
             // finish.
             Destroy(GameObject.Find("Player2").GetComponent<Rigidbody2D>());
             print("murio el wachin del caracol, nice.");
-            GameObject.Find("CanvasSnail").SetActive(true);
+            canvasSnail.SetActive(true);
             canvasHuman.SetActive(true);
         }
 

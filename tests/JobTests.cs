@@ -75,7 +75,7 @@ public class JobTests
     [Fact]
     public void SlimeSlowsTheHumanUntilAQuarterSecondAfterTheLastTouchOrAnExit()
     {
-        GameObject human = Find("Player1"), slime = Find("Slime");
+        GameObject human = Find("Player1"), slime = Solid("Slime", "Obstaculo");
         Input.SetAxis("Horiz1", 1);
         Engine.Run(0.02f);
         Level.Touch(human, slime);
@@ -115,7 +115,7 @@ public class JobTests
         GameObject human = Find("Player1");
         Input.SetAxis("Horiz1", 1);
         Engine.Run(0.1f);
-        Level.Touch(human, Find("Slime"), "OnTriggerStay2D");
+        Level.Touch(human, Solid("Slime", "Obstaculo"), "OnTriggerStay2D");
         SpeedAfter(KeyCode.Space, human);
         Assert.False(human.GetComponent<playerMovement>().animVacia.activeSelf);
         Engine.Run(0.2f);
@@ -132,14 +132,16 @@ public class JobTests
         GameObject human = Find("Player1"), power = Solid("PowerUp", "Power");
         power.AddComponent<PowerUp>();
         Input.SetAxis("Horiz1", 1);
-        Level.Touch(human, Find("Slime"), "OnTriggerStay2D");
+        Level.Touch(human, Solid("Slime", "Obstaculo"), "OnTriggerStay2D");
         Engine.Run(0.1f);
         Level.Touch(human, power);
         Engine.Run(0.02f);
-        Assert.Equal(0.75, Speed(human, 0.06f), 3);
+        Assert.Equal(3, Speed(human, 0.06f), 3);
         Assert.NotNull(Find("PowerUp"));
         Engine.Run(0.04f);
         Assert.Null(Find("PowerUp"));
+        Engine.Run(0.4f);
+        Assert.Equal(0.75, Speed(human), 3);
     }
 
     [Fact]
@@ -212,7 +214,7 @@ public class JobTests
     public void CaughtBySnailTheHumanStopsAndTheSnailCanvasShows()
     {
         GameObject human = Find("Player1");
-        human.AddComponent<toqueMuerte>().canvasSnail = Find("CanvasSnail");
+        human.AddComponent<toqueMuerte>().canvasSnail = human.GetComponent<playerMovement>().canvasSnail;
         Input.SetAxis("Horiz1", 1);
         human.SendMessage("OnCollisionEnter2D", new Collision2D(Find("Final")));
         Engine.Run(0.1f);
@@ -264,11 +266,11 @@ public class JobTests
         Assert.Equal(copies.Length, Clones("Slime").Length);
         Assert.False(player.habLlena.activeSelf);
         Engine.Run(4.7f);
-        Assert.Single(Clones("Slime"));
+        Assert.Empty(Clones("Slime"));
         Assert.True(player.habLlena.activeSelf);
         Input.PressKey(KeyCode.J);
         Engine.Run(1.1f);
-        Assert.Equal(3, Clones("Slime").Length);
+        Assert.Equal(2, Clones("Slime").Length);
     }
 
     static (GameObject, GameObject) Portals()
@@ -298,11 +300,11 @@ public class JobTests
     public void RestingPortalMovesNothingForFifteenSecondsWhileItsPartnerWorksAndOnlyPlayersAndSlimeGo()
     {
         (GameObject a, GameObject b) = Portals();
-        GameObject human = Find("Player1"), stranger = Solid("Stranger");
+        GameObject human = Find("Player1"), stranger = Solid("Stranger"), slime = Solid("Slime", "Obstaculo");
         Level.Touch(stranger, a);
         Near(new Vector3(0, 0, 0), stranger);
-        Level.Touch(Find("Slime"), a);
-        Near(new Vector3(6, 4, 0), Find("Slime"));
+        Level.Touch(slime, a);
+        Near(new Vector3(6, 4, 0), slime);
         Level.Touch(human, a);
         Near(new Vector3(-2, 0, 0), human);
         Level.Touch(human, b);
@@ -335,7 +337,7 @@ public class JobTests
         {
             Find("Player1").transform.position = pivot.position + toward * 3;
             Engine.Run(0.02f);
-            Assert.True((toward - pivot.forward).magnitude < 0.01f);
+            Assert.True((toward - pivot.right).magnitude < 0.01f);
         }
     }
 

@@ -71,8 +71,8 @@ namespace UnityEngine
             return component;
         }
 
-        /// <summary>Finds inactive objects too.</summary>
-        public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => o.name == name);
+        /// <summary>Finds active objects only.</summary>
+        public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => o.name == name && o.activeSelf);
 
         /// <summary>How the host delivers contacts: calls the method on every script of the object.</summary>
         public void SendMessage(string methodName, object value)

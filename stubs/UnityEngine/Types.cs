@@ -125,9 +125,6 @@ namespace UnityEngine
             set => rotation = Quaternion.FromTo(new Vector3(1, 0, 0), value);
         }
 
-        public Vector3 forward => rotation * new Vector3(0, 0, 1);
-
-        public void LookAt(Transform target, Vector3 worldUp) => rotation = Quaternion.FromTo(new Vector3(0, 0, 1), target.position - position);
 
         public Transform GetChild(int index) => children[index];
 
@@ -138,13 +135,7 @@ namespace UnityEngine
     {
         public Vector2 position => transform.position;
 
-        public void MovePosition(Vector2 position)
-        {
-            if (!destroyed)
-            {
-                transform.position = position;
-            }
-        }
+        public void MovePosition(Vector2 position) => transform.position = position;
     }
 
     public class Collider2D : Behaviour
