@@ -125,7 +125,6 @@ namespace UnityEngine
             set => rotation = Quaternion.FromTo(new Vector3(1, 0, 0), value);
         }
 
-
         public Transform GetChild(int index) => children[index];
 
         public void SetParent(Transform parent) => parent.children.Add(this);
