@@ -9,7 +9,7 @@ public class Fantasmin : MonoBehaviour
     private void Start()
     {
         // Starts on the serialized waypoint index, so it must lie inside the array.
-        transform.position = waypoints[Index].transform.position;
+        transform.position = waypoints[Index].position;
     }
 
     void Update()
@@ -20,7 +20,7 @@ public class Fantasmin : MonoBehaviour
 
     private void Movete()
     {
-        transform.position = Vector2.MoveTowards(transform.position, waypoints[Index].transform.position, moveSpeed * Time.deltaTime);
+        transform.position = Vector2.MoveTowards(transform.position, waypoints[Index].position, moveSpeed * Time.deltaTime);
 
         // Exact equality holds because MoveTowards lands precisely on the target once within one
         // step.

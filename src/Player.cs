@@ -53,7 +53,7 @@ public class Player : MonoBehaviour
         // inherits a nonzero count and despawns after ten seconds.
         if (poniendoBaba)
         {
-            baba.gameObject.SetActive(true);
+            baba.SetActive(true);
             if (babaTime <= 0)
             {
                 // One slime drop per babaTime, counted down in FixedUpdate.

@@ -18,7 +18,7 @@ public class Teleport : MonoBehaviour
         {
             // The destination is the partner portal's first child, so partners need at least one
             // child.
-            puntoTp = otroTp.gameObject.transform.GetChild(0);
+            puntoTp = otroTp.transform.GetChild(0);
         }
     }
 
@@ -27,7 +27,7 @@ public class Teleport : MonoBehaviour
         GameObject player = collision.gameObject;
 
         Vector2 puntoTpPos;
-        puntoTpPos = puntoTp.transform.position;
+        puntoTpPos = puntoTp.position;
 
         Vector2 offset = new Vector2(-0.15f, 0f);
      
