@@ -24,14 +24,7 @@ public class Teleport : MonoBehaviour
 
     private void OnTriggerEnter2D(Collider2D collision)
     {
-        GameObject player = collision.gameObject;
-
-        Vector2 puntoTpPos;
-        puntoTpPos = puntoTp.position;
-
-        Vector2 offset = new Vector2(-0.15f, 0f);
-     
-        
+        Vector2 puntoTpPos = puntoTp.position;
 
         // Only this portal cools down for 15 s; the partner stays active, so arrivals can be sent
         // back.
@@ -39,7 +32,6 @@ public class Teleport : MonoBehaviour
         {
             if (collision.CompareTag("Player") || collision.CompareTag("Obstaculo"))
             {
-                // The offset above is not applied.
                 collision.transform.position = puntoTpPos;
                 StartCoroutine(CoolDownTp());
              
