@@ -15,13 +15,12 @@ public class ZonasSpawnCoin : MonoBehaviour
         GameManager = GameObject.Find("Game Manager").GetComponent<GameManager>();
         boxCol = GetComponent<BoxCollider2D>();
 
-        Transform trans = boxCol.GetComponent<Transform>();
-        centro = trans.position;
+        centro = transform.position;
 
         // World size is collider size times local scale; parent scale and rotation are not
         // included.
-        cajaTamano.x = trans.localScale.x * boxCol.size.x;
-        cajaTamano.y = trans.localScale.y * boxCol.size.y;
+        cajaTamano.x = transform.localScale.x * boxCol.size.x;
+        cajaTamano.y = transform.localScale.y * boxCol.size.y;
 
 
     }
