@@ -20,7 +20,7 @@ public class playerMovement : MonoBehaviour
     public Rigidbody2D Rb;
     public Animator animator;
     private Vector2 movement;
-    private bool callate;
+    private bool impulsoActivo;
     
     public GameManager gameManager;
 
@@ -79,7 +79,7 @@ public class playerMovement : MonoBehaviour
             moveSpeed = 0.20f;
         }
         
-        if (lentitud == false && callate == false)
+        if (lentitud == false && impulsoActivo == false)
         {
             moveSpeed = 0.75f;
         }
@@ -94,9 +94,9 @@ public class playerMovement : MonoBehaviour
 
         // Dash lasts 0.5 s at speed 2, then 16.5 s before the icon refills, 17 s in all.
         moveSpeed = 2;
-        callate = true;
+        impulsoActivo = true;
         yield return new WaitForSeconds(0.5f);
-        callate = false;
+        impulsoActivo = false;
         moveSpeed = 0.75f;
         yield return new WaitForSeconds(16.5f);
 
@@ -109,9 +109,9 @@ public class playerMovement : MonoBehaviour
     private IEnumerator powerUp()
     {
         moveSpeed = 3f;
-        callate = true;
+        impulsoActivo = true;
         yield return new WaitForSeconds(0.5f);
-        callate = false;
+        impulsoActivo = false;
     }
 
     private void FixedUpdate()
