@@ -94,7 +94,7 @@ namespace UnityEngine
             float dot = Vector3.Dot(from, to);
             if (dot < -0.9999f)
             {
-                return from.z == 0 ? new Quaternion(0, 0, 1, 0) : new Quaternion(0, 1, 0, 0);
+                return new Quaternion(0, 0, 1, 0);
             }
             Vector3 axis = Vector3.Cross(from, to);
             float length = (float)Math.Sqrt(axis.x * axis.x + axis.y * axis.y + axis.z * axis.z + (1 + dot) * (1 + dot));
